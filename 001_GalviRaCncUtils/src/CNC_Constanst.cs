@@ -1,0 +1,12 @@
+using System;
+
+namespace GalviRa.CncUtils {
+    /// <summary>
+    /// Names are matched literally against Revit parameter names, so spelling matters.
+    /// </summary>
+    public static class CNC_Constanst {
+        public static string Parameter_CNC_Type = "CNC Type";
+        public static string Parameter_CNC_Nailing = "CNC Nailing";
+        public static string Parameter_Build_in_Place = "Build in Place";
+    }
+}

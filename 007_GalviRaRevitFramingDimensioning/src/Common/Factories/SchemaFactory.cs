@@ -1,0 +1,32 @@
+using Autodesk.Revit.DB.ExtensibleStorage;
+using System;
+
+namespace GalviRa.Revit.FramingDimensioning.Common.Factories
+{
+    public class SchemaFactory : IFactory<Schema, Guid>
+    {
+        string _name;
+
+        public SchemaFactory(string name)
+        {
+            _name = name;
+        }
+
+        public Schema Create(Guid id)
+        {
+            // Without a type argument, values are stored as strings.
+            return this.Create<string>(id);
+        }
+
+        public Schema Create<T>(Guid id)
+        {
+            var b = new SchemaBuilder(id);
+            b.SetReadAccessLevel(AccessLevel.Public);
+            b.SetWriteAccessLevel(AccessLevel.Public);
+            b.SetSchemaName(_name);
+            // Each entry maps a Guid key to a T value, and the field is literally called "name".
+            b.AddMapField("name", typeof(Guid), typeof(T));
+            return b.Finish();
+        }
+    }
+}

@@ -1,0 +1,73 @@
+using GalviRa.CommonControls.Filtering.Implementations.Persistance;
+using GalviRa.Revit.FramingExtensions4D.Classes.DataClasses.AdditionalElement;
+using GalviRa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
+using GalviRa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings;
+using GalviRa.Revit.FramingExtensions4D.Classes.Mark;
+using Autodesk.Revit.DB;
+using Prism.Events;
+
+namespace GalviRa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel
+{
+    public static class HorizontalAdditonalNoggingVmFactory
+    {
+        /// <summary>
+        /// Builds a standalone horizontal additional nogging block with its host model and the
+        /// shared event channel.
+        /// </summary>
+        public static NoggingBlockVm CreateStandard(
+            AdditionalElementCreateData settings,
+            TotalFrame frame,
+            TypesFilter typesFilter,
+            bool extendEndsEnabled,
+            Document doc,
+            FormShowReason formShowReason,
+            IEventAggregator eventAggregator)
+        {
+            // This path never shows the warning about an untouched other host, so false is passed
+            // through unchanged.
+            bool showUntchAnotherVmHostWarning = false;
+            // The host gets the same settings, filter and frame as the block, and its formula
+            // switch comes from the frame's tool settings.
+            var vmHost = new HorAdditionalElementVM(
+                settings: settings,
+                typesFilter: typesFilter,
+                enableCalcForWoodElements: frame.CommonWallFrameInfo.ToolsSettings.EnableFormulasForWoodElements,
+                configurationType: frame.GetConfigurationType(),
+                frame: frame)
+            {
+                showReason = formShowReason
+            };
+
+            // The block reads the nogging block held inside the shared settings rather than a
+            // separate copy.
+            var block = settings.NoggingSettings.Block;
+            var extendEndsEnabled1 = extendEndsEnabled;
+            var stud = StudType.HorType;
+            var configurationType1 = frame.GetConfigurationType();
+            var showUntchAnotherVmHostWarning1 = showUntchAnotherVmHostWarning;
+            var typesFilter1 = typesFilter;
+            var dovDocument = doc;
+            var typeOfNogging = TypeOfNogging.Additional;
+            var addButtonSettingsVm = vmHost;
+
+            // The block is built outside any collection, so parentCollectionVm, c1, c2 and
+            // fakeBlockGroupSettings stay null, and the horizontal host model goes in as
+            // addButtonSettingsVm.
+            return new NoggingBlockVm(
+                c1: null,
+                c2: null,
+                block: block,
+                extendEndsEnabled: extendEndsEnabled1,
+                stud: stud,
+                configurationType: configurationType1,
+                showUntchAnotherVmHostWarning: showUntchAnotherVmHostWarning1,
+                typesFilter: typesFilter1,
+                dovDocument: dovDocument,
+                typeOfNogging: typeOfNogging,
+                eventAggregator: eventAggregator,
+                parentCollectionVm: null,
+                addButtonSettingsVm: addButtonSettingsVm,
+                fakeBlockGroupSettings: null);
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Runtime.InteropServices;
+using Ac.Mui;
+
+namespace GalviRa.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
+{
+    public class PointSideFacesTab4 : MouseMoveChangeImageTabBase
+    {
+        /// <summary>
+        /// DeleteObject frees a GDI handle and returns false on an invalid handle.
+        /// </summary>
+        [DllImport("gdi32.dll", EntryPoint = "DeleteObject")]
+        public static extern bool DeleteObject(IntPtr hObject);
+
+        public PointSideFacesTab4() 
+        {
+            TAG = "PointSideFacesTab4";
+            // Gives "Detail Priority 4".
+            DisplayName = Localization.GetString("labelDetailPriority", "Detail Priority")+ " 4";
+            TabInnerImage = 
+                "pack://application:,,,/GalviRa.Revit.FramingExtensions4D;component" +
+                "\\Forms\\SmartDetails\\Resources\\Images\\Tabs\\PointSideFacesTree_Tab1_2D_X.png";
+        }
+    }
+}
