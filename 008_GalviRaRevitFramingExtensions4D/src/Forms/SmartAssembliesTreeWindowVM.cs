@@ -1,16 +1,6 @@
 using GalviRa.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningConfig;
 using GalviRa.Revit.FramingExtensions4D.Forms.SmartAssemblies.Priority;
 
-using GalviRa.Revit.UnitUtilities;
-using GalviRa.Revit.WPFStyles.Classes;
-using GalviRa.Revit.WPFStyles.Collections;
-using GalviRa.Revit.WPFExtentionsScreenTools;
-using GalviRa.Revit.WPFStyles.MVVM.Commands;
-using GalviRa.Revit.WPFExtentionsScreenTools.Common.Plane;
-using GalviRa.Revit.WPFStyles.MVVM;
-using GalviRa.Revit.WPFStyles.Validation.ByIdea;
-using HelixToolkit.Wpf;
-using System.ComponentModel.DataAnnotations;
 using GalviRa.Revit.WPFStyles.ObservableCollections;
 
 namespace GalviRa.Revit.FramingExtensions4D.Forms
@@ -61,8 +51,7 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms
             catch { }
 
 
-            _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
-            _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
+            _sas.VisibilityMainElement.PropertyChanged += SettingsChangeed;
 
             _sas.VisibilitySteelDetails.PropertyChanged += SettingsChangeed;
             _sas.VisibilityConcreteDetails.PropertyChanged += SettingsChangeed;

@@ -1,6 +1,5 @@
 namespace GalviRa.Revit.FramingExtensions4D.Forms
 {
-    using GalviRa.CommonControls.UI.Interfaces;
 
     /// <summary>
     /// Describes one tree node for display: its name, its icon, its preview image, a tag and

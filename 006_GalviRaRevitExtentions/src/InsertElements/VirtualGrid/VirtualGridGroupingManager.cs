@@ -5,7 +5,6 @@ using GalviRa.Revit.Extentions.InsertElements.Grouping;
 using GalviRa.Revit.Extentions;
 using GalviRa.Utilities;
 using GalviRa.Geometry;
-using GalviRa.Geometry.OrientedRectangle.BoundingBox;
 using GalviRa.Revit.Extentions.InsertElements.VirtualGrid.Grouping;
 
 namespace GalviRa.Revit.Extentions.InsertElements.VirtualGrid

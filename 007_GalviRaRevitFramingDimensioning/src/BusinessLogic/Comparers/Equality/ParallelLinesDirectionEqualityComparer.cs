@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GalviRa.Geometry.CollectionExtensions;
-using GalviRa.Geometry.Extararctors;
 using GalviRa.Revit.Extentions;
 using Autodesk.Revit.DB;
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Reflection;
 using System.Text;
-using System.Windows;
 using GalviRa.CommonControls.UI.TreeConfiguration.Classes;
 using GalviRa.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
 using GalviRa.Revit.FramingExtensions4D.Classes.Utils;
@@ -17,8 +16,6 @@ using GalviRa.Repository.Configuration;
 using GalviRa.Utilities;
 
 using Ac.Mui;
-using GalviRa.Revit.FramingExtensions4D.Configurations.SheathingConfiguration;
-using GalviRa.Revit.FramingExtensions4D.Configurations;
 using static GalviRa.Revit.FramingExtensions4D.GLOBAL_SETTINGS;
 
 namespace GalviRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM

@@ -1,6 +1,5 @@
 using GalviRa.Repository.Common;
 using GalviRa.Repository.Configuration;
-using GalviRa.Repository.Configuration.Interfaces;
 using GalviRa.Repository.Repositories.Implementations;
 using GalviRa.Revit.FramingExtensions4D.Classes.Parts.Split.Strategies;
 using GalviRa.Utilities;

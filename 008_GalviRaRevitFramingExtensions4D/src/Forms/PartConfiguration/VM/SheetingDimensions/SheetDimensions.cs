@@ -1,7 +1,6 @@
 using GalviRa.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using GalviRa.Revit.FramingExtensions4D.Forms.PartConfiguration.Model;
 using GalviRa.Utilities;
-using GalviRa.GlobalConstants;
 using SmartControl = GalviRa.Common.UI;
 using GalviRa.Revit.WPFStyles.Base;
 using System.Windows;

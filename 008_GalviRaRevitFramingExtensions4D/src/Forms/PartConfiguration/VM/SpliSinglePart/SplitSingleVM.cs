@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 using GalviRa.Revit.FramingExtensions4D.Forms.PartConfiguration.Model;
 using GalviRa.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using GalviRa.Revit.WPFStyles.Base;
-using GalviRa.Utilities;
+using AppDomainUtils = GalviRa.Utilities.AppDomainUtils;
 using WindowsInput;
 using WindowsInput.Native;
 using SmartControl = GalviRa.Common.UI;

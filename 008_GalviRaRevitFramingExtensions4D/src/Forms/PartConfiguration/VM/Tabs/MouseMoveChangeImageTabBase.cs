@@ -49,7 +49,7 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
             if (BaseImagePath.Contains("NonSheathingParts"))
             {
                 targetImages = @"pack://application:,,,/GalviRa.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\NonSheathingParts\Images";
-                if (GLOBAL_STATE.FRAME_HOST_TYPE != FramingHostType.WALL)
+                if (GLOBAL_STATE.FRAME_HOST_TYPE != GLOBAL_SETTINGS.FRAME_LOCATIN_TYPE.Wall_Frame)
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {
@@ -72,7 +72,7 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 
             else
             {
-                if (GLOBAL_STATE.FRAME_HOST_TYPE != FramingHostType.WALL)
+                if (GLOBAL_STATE.FRAME_HOST_TYPE != GLOBAL_SETTINGS.FRAME_LOCATIN_TYPE.Wall_Frame)
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {

@@ -1,5 +1,5 @@
 using System.Runtime.InteropServices;
-using AutoMaterial;
+using GalviRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 
 namespace GalviRa.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
 {

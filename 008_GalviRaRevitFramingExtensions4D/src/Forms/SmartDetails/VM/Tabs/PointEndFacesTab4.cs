@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using Ac.Mui;
+using GalviRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 
 namespace GalviRa.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
 {

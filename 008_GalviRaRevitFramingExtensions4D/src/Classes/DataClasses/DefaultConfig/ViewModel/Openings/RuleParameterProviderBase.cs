@@ -1,16 +1,6 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using GalviRa.CommonControls.DataBinding;
-using Ac.ProductSetting.Infrastructure;
-using Ac.ProductSetting.Infrastructure.Interfaces;
-using GalviRa.HF_Studs;
-using GalviRa.Revit.DataBinding;
-using GalviRa.Revit.DataBinding.Attributes;
-using GalviRa.Revit.DataBinding.Converters;
-using GalviRa.Revit.DataBinding.Validation;
 using GalviRa.Revit.FramingExtensions4D.Classes.Mark;
-using GalviRa.Revit.FramingExtensions4D.Classes.Studs;
-using GalviRa.Revit.WPFStyles.ProductSettings;
 
 namespace GalviRa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings
 {

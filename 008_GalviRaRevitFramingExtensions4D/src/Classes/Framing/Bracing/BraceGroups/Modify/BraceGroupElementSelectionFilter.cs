@@ -1,6 +1,5 @@
 using System;
 using GalviRa.Revit.FramingExtensions4D.Classes.DataClasses;
-using GalviRa.Revit.FramingExtensions4D.Classes.Selection;
 using GalviRa.Revit.FramingExtensions4D.Classes.Services.Search;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI.Selection;

@@ -3,12 +3,9 @@
 
 using Ac.Mui;
 
-using GalviRa.Revit.FramingDimensioning.General.UnitUtilities;
 using GalviRa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ModelWrappers;
-using GalviRa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ModelWrappers.ParameterRules;
 using GalviRa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ModelWrappers.TextNote;
-using GalviRa.WorkshopDrawings.ParameterRules;
-using GalviRa.WorkshopDrawings.TextNote;
+using GalviRa.WorkshopDrawings;
 
 #endregion
 

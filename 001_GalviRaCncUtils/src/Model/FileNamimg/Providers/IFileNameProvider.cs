@@ -1,0 +1,4 @@
+namespace GalviRa.CncUtils.Model.FileNamimg.Providers {
+    public interface IFileNameProvider {
+    }
+}

@@ -1,0 +1,10 @@
+namespace GalviRa.Common.ValueProviders.Interfaces
+{
+    /// <summary>
+    /// Supplies a value without input.
+    /// </summary>
+    public interface IProvider<T>
+    {
+        T Provide();
+    }
+}

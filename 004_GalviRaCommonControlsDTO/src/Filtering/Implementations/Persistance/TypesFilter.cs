@@ -1,0 +1,6 @@
+namespace GalviRa.CommonControls.Filtering.Implementations.Persistance
+{
+    public class TypesFilter
+    {
+    }
+}

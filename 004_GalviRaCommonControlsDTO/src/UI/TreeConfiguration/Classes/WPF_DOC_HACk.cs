@@ -1,0 +1,6 @@
+namespace GalviRa.CommonControls.UI.TreeConfiguration.Classes
+{
+    public class WPF_DOC_HACk
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace GalviRa.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces
+{
+    public interface IParsedBeam : IParsedElement
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace GalviRa.GeometryAnalyzer.GeometryParsers.CutParsing.CutTypes
+{
+    public interface ICut
+    {
+    }
+}

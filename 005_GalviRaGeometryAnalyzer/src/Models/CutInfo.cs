@@ -1,0 +1,6 @@
+namespace GalviRa.GeometryAnalyzer.Models
+{
+    public class CutInfo
+    {
+    }
+}

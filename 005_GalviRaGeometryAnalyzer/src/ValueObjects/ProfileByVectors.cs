@@ -1,0 +1,6 @@
+namespace GalviRa.GeometryAnalyzer.ValueObjects
+{
+    public class ProfileByVectors
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Autodesk.Revit.DB;
+
+using System.Collections.Generic;
+
+namespace GalviRa.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasurers
+{
+    public interface IElementMeasurer<T>
+    {
+        IEnumerable<Dimension> Measure(T item);
+    }
+}

@@ -1,0 +1,6 @@
+namespace GalviRa.Common.Filtering.Model
+{
+    public enum FilterBooleanOperation
+    {
+    }
+}

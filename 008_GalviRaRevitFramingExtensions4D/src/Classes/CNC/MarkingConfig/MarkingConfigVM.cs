@@ -1,0 +1,4 @@
+namespace GalviRa.Revit.FramingExtensions4D.Classes.CNC.MarkingConfig {
+    public class MarkingConfigVM {
+    }
+}

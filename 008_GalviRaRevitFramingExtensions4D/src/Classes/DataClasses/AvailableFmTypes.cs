@@ -1,0 +1,6 @@
+namespace GalviRa.Revit.FramingExtensions4D.Classes.DataClasses
+{
+    public class AvailableFmTypes
+    {
+    }
+}

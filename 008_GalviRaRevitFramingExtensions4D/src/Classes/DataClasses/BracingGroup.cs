@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace GalviRa.Revit.FramingExtensions4D.Classes.DataClasses
+{
+    public class BracingGroup
+    {
+        public List<string> BeamUniqueIds { get; set; } = new();
+    }
+}

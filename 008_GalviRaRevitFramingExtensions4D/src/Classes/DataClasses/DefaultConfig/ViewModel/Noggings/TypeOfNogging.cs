@@ -1,0 +1,7 @@
+namespace GalviRa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings
+{
+    public enum TypeOfNogging
+    {
+        Additional
+    }
+}

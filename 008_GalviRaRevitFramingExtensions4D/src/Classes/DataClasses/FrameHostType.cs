@@ -1,0 +1,8 @@
+namespace GalviRa.Revit.FramingExtensions4D.Classes.DataClasses
+{
+    public enum FrameHostType
+    {
+        WallFrame,
+        FloorFrame
+    }
+}

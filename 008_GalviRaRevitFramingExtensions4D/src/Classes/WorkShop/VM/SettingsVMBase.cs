@@ -1,0 +1,6 @@
+namespace GalviRa.Revit.FramingExtensions4D.Classes.WorkShop.VM
+{
+    public class SettingsVMBase
+    {
+    }
+}

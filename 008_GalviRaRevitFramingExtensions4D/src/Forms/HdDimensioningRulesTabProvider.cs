@@ -1,0 +1,10 @@
+namespace GalviRa.Revit.FramingExtensions4D.Forms
+{
+    public class HdDimensioningRulesTabProvider : DimensioningRulesTabProvider
+    {
+        public HdDimensioningRulesTabProvider()
+        {
+            TAG = "HdDimensioningRules";
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace GalviRa.Revit.FramingExtensions4D.Forms.SmartAssemblies
+{
+    public enum DimensionPositioningRules
+    {
+        BottomRightRule,
+        TopLeftRule,
+        NoRule
+    }
+}

@@ -1,0 +1,9 @@
+namespace GalviRa.Revit.FramingExtensions4D.Forms.SmartAssemblies
+{
+    public enum RebarDimensionPositioningRules
+    {
+        BottomRight,
+        TopLeftRule,
+        NoLimits
+    }
+}

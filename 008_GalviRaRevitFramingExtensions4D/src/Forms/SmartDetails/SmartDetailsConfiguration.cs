@@ -1,0 +1,6 @@
+namespace GalviRa.Revit.FramingExtensions4D.Forms.SmartDetails
+{
+    public class SmartDetailsConfiguration
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace GalviRa.Revit.WPFStyles.Converters.tmp
+{
+    public class BoolToVisibleOrHidden
+    {
+    }
+}

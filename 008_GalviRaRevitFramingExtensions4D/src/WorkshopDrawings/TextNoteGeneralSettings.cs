@@ -1,0 +1,6 @@
+namespace GalviRa.WorkshopDrawings
+{
+    public class TextNoteGeneralSettings
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace GalviRa.ElementExtentions.StorageClasses.CNC.DataClasses
+{
+    public enum CncCommand
+    {
+    }
+}

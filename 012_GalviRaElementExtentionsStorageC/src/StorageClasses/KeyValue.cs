@@ -1,0 +1,6 @@
+namespace GalviRa.ElementExtentions.StorageClasses
+{
+    public class KeyValue
+    {
+    }
+}

@@ -1,0 +1,22 @@
+// Stand-in for Prism.Events.PubSubEvent (Prism library): an event without payload that calls its subscribers on Publish.
+using System;
+using System.Collections.Generic;
+
+namespace Prism.Events
+{
+    public class PubSubEvent
+    {
+        private readonly List<Action> _subscribers = new List<Action>();
+
+        public void Subscribe(Action action)
+        {
+            _subscribers.Add(action);
+        }
+
+        public void Publish()
+        {
+            foreach (var action in _subscribers.ToArray())
+                action();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the CAD host's API type Autodesk.Revit.DB.ExtensibleStorage.AccessLevel.
+namespace Autodesk.Revit.DB.ExtensibleStorage
+{
+    public enum AccessLevel
+    {
+        Public,
+        Vendor,
+        Application
+    }
+}

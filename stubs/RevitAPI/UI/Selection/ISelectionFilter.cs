@@ -1,0 +1,12 @@
+// Stand-in for the CAD host's API interface Autodesk.Revit.UI.Selection.ISelectionFilter.
+using Autodesk.Revit.DB;
+
+namespace Autodesk.Revit.UI.Selection
+{
+    public interface ISelectionFilter
+    {
+        bool AllowElement(Element elem);
+
+        bool AllowReference(Reference reference, XYZ position);
+    }
+}
