@@ -3,8 +3,8 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
 {
     public enum AccessLevel
     {
-        Public,
-        Vendor,
-        Application
+        Public = 1,
+        Vendor = 2,
+        Application = 3
     }
 }
