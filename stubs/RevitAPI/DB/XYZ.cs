@@ -22,7 +22,6 @@ namespace Autodesk.Revit.DB
         public double Z { get; }
 
         public static XYZ Zero => new XYZ(0, 0, 0);
-        public static XYZ BasisX => new XYZ(1, 0, 0);
         public static XYZ BasisY => new XYZ(0, 1, 0);
         public static XYZ BasisZ => new XYZ(0, 0, 1);
 
@@ -32,12 +31,6 @@ namespace Autodesk.Revit.DB
         public static XYZ operator *(XYZ a, double value) => new XYZ(a.X * value, a.Y * value, a.Z * value);
         public static XYZ operator *(double value, XYZ a) => a * value;
         public static XYZ operator /(XYZ a, double value) => new XYZ(a.X / value, a.Y / value, a.Z / value);
-
-        public XYZ Add(XYZ source) => this + source;
-        public XYZ Subtract(XYZ source) => this - source;
-        public XYZ Multiply(double value) => this * value;
-        public XYZ Divide(double value) => this / value;
-        public XYZ Negate() => -this;
 
         public double DotProduct(XYZ source) => X * source.X + Y * source.Y + Z * source.Z;
 
