@@ -199,7 +199,7 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms
             "WallFraming", "OpeningFrame");
         TreeNodeInfoVM _windowFraming
             = new TreeNodeInfoVM(GalviRa.Revit.FramingExtensions4D.Classes.Utils.FramingLocalizationUtils.GetString("globalCaptionWindowFraming", ""), TREE_IMAGE_PREFIX + "Window_Framing.png",
-            "WindowFraming", TREE_IMAGE_PREFIX + "Window_Framing.png");
+            "WindowFraming", "WindowFraming");
         TreeNodeInfoVM _doorFraming
             = new TreeNodeInfoVM(GalviRa.Revit.FramingExtensions4D.Classes.Utils.FramingLocalizationUtils.GetString("globalCaptionDoorFraming", ""), TREE_IMAGE_PREFIX + "Door_Framing.png",
             "DoorFraming", "DoorFraming");

@@ -589,7 +589,7 @@ namespace GalviRa.Utilities.AppDomainUtils
 
                 return null;
             }
-            catch (Exception)
+            catch (Exception) when (catchExceptions)
             {
                 return null;
             }

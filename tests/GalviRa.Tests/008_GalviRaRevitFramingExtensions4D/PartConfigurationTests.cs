@@ -7,6 +7,7 @@ using GalviRa.Revit.FramingExtensions4D;
 using GalviRa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes;
 using GalviRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
 using GalviRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.PartConfiguration;
+using GalviRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using GalviRa.Utilities.AppDomainUtils;
 using Xunit;
 using static GalviRa.Revit.FramingExtensions4D.GLOBAL_SETTINGS;
@@ -79,6 +80,25 @@ namespace GalviRa.Tests.FramingExtensions4D
             Assert.Equal(new[] { visible, visible, true, true }, sheathing[7].TabsProvider.Select(x => x.IsVisible));
             Assert.True(part[7].IsVisible);
             Assert.Equal(openAll, part[9].IsVisible);
+        }
+
+        private class RecordingTab : MouseMoveChangeImageTabBase
+        {
+            public SheathingConfigurationVM Refreshed;
+            public void RefreshTabImages(SheathingConfigurationVM settings) => Refreshed = settings;
+        }
+
+        [Fact]
+        public void SettingsChangeHandsTheSettingsToEachTabsRefresh()
+        {
+            var sheathing = new SheathingConfigurationVM();
+            var tree = new PartOrSheathingConfigurationTreeWindowVM<SheathingConfigurationVM>(sheathing);
+            var tab = new RecordingTab();
+            tree.TreeNodes[0].TabsProvider.Add(tab);
+
+            tree.SettingsChangeed(null, null);
+
+            Assert.Same(sheathing, tab.Refreshed);
         }
 
         [Fact]

@@ -86,6 +86,7 @@ namespace GalviRa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
             set
             {
                 this.fM_Gauge = value;
+                this.OnPropertyChanged("FM_Gauge");
             }
         }
 

@@ -735,8 +735,8 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
                             if (S != null)
                             {
                            
-                                if (S.GetType() == typeof(PartConfigurationVM) ||
-                                    S.GetType() == typeof(SheathingConfigurationVM)
+                                if (SAS.GetType() == typeof(PartConfigurationVM) ||
+                                    SAS.GetType() == typeof(SheathingConfigurationVM)
                                     )
                                 {
                                     S.Invoke(subItem, new[] { SAS });

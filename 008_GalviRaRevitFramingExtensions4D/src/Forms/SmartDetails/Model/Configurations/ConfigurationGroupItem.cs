@@ -21,9 +21,7 @@ public class ConfigurationGroupItem : DisplayModel {
 
     public bool
         IsValidConfigurationGroup() {
-        // Matching goes by Name, so any group named like the localized not-assigned label counts
-        // as invalid, whatever its Id.
-        return !IsEqualTo(GetNotAssignedItem());
+        return !Equals(GetNotAssignedItem());
     }
 
     public override bool Equals(object obj) {
