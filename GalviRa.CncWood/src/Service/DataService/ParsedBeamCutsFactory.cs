@@ -10,13 +10,13 @@ namespace GalviRa.CncWood.Service.DataService
     /// </summary>
     public class ParsedBeamCutsFactory : IParsedBeamCutsFactory
     {
-        public IParsedBeamWithCuts Create(IParsedBeam beamM ,  List<ICut> cuts)
+        public IParsedBeamWithCuts Create(IParsedBeam beam ,  List<ICut> cuts)
         {
             // The cuts list is assigned by reference, so later changes to the caller's list show
             // through this record.
             return new ParsedBeamWithCuts()
             {
-                ParsedBeam = beamM ,
+                ParsedBeam = beam ,
                 Cuts = cuts
             };
         }
