@@ -20,13 +20,13 @@ namespace GalviRa.Revit.FramingDimensioning.Common.Factories
 
         public Schema Create<T>(Guid id)
         {
-            var b = new SchemaBuilder(id);
-            b.SetReadAccessLevel(AccessLevel.Public);
-            b.SetWriteAccessLevel(AccessLevel.Public);
-            b.SetSchemaName(_name);
+            var builder = new SchemaBuilder(id);
+            builder.SetReadAccessLevel(AccessLevel.Public);
+            builder.SetWriteAccessLevel(AccessLevel.Public);
+            builder.SetSchemaName(_name);
             // Each entry maps a Guid key to a T value, and the field is literally called "name".
-            b.AddMapField("name", typeof(Guid), typeof(T));
-            return b.Finish();
+            builder.AddMapField("name", typeof(Guid), typeof(T));
+            return builder.Finish();
         }
     }
 }

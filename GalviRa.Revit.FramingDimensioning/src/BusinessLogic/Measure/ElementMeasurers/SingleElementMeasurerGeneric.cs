@@ -30,7 +30,7 @@ namespace GalviRa.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasure
         {
             // Stays null when the item is null, so callers get null rather than an empty list and
             // must check for it.
-            IList<Dimension> d = null;
+            IList<Dimension> dimensions = null;
 
             if (item != null)
             {
@@ -40,10 +40,10 @@ namespace GalviRa.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasure
                 // style would not apply to the created dimensions.
                 elMeasurer.Dimensioner.DimensionType = _dimensionTypeProvider.GetDimensionType(_measurementRule.DimensionType.Id);
 
-                d = elMeasurer.MeasureElement(item, _measurementRule);
+                dimensions = elMeasurer.MeasureElement(item, _measurementRule);
             }
 
-            return d;
+            return dimensions;
         }
     }
 }
