@@ -44,10 +44,8 @@ namespace GalviRa.Utilities.AppDomainUtils
         public static string GetApplicationDataAndToolFolder()
         {
             string sApplicationDataFolder = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string ApplicationData_ProductD5 = Resources.ApplicationData_ProductD5;
-            string ApplicationData_SubProductD5 = Resources.ApplicationData_SubProductD5;
-            string productName = ConfigAppDomain.GetValue("ApplicationData_ProductD5", ApplicationData_ProductD5);
-            string subProductName = ConfigAppDomain.GetValue("ApplicationData_SubProductD5", ApplicationData_SubProductD5);
+            string productName = ConfigAppDomain.GetValue("ApplicationData_ProductD5", Resources.ApplicationData_ProductD5);
+            string subProductName = ConfigAppDomain.GetValue("ApplicationData_SubProductD5", Resources.ApplicationData_SubProductD5);
             subProductName = ConfigAppDomain.GetValue("ApplicationData_SubProductD5_HACK", subProductName);
             string filePath = Path.Combine(productName, subProductName);
             sApplicationDataFolder = Path.Combine(sApplicationDataFolder, filePath);
@@ -72,8 +70,7 @@ namespace GalviRa.Utilities.AppDomainUtils
         public static string GetApplicationDataAndToolFolder(string toolName, bool createIfNotExist = false)
         {
             string appData = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string productNameD5 = Resources.ApplicationData_ProductD5;
-            string productName = ConfigAppDomain.GetValue("ApplicationData_ProductD5", productNameD5);
+            string productName = ConfigAppDomain.GetValue("ApplicationData_ProductD5", Resources.ApplicationData_ProductD5);
             string subProductName = toolName;
             string filePath = Path.Combine(productName, subProductName);
             string fullPath = Path.Combine(appData, filePath);
@@ -99,8 +96,7 @@ namespace GalviRa.Utilities.AppDomainUtils
         public static string GetApplicationData()
         {
             string sApplicationDataFolder = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string ApplicationData_ProductD5 = Resources.ApplicationData_ProductD5;
-            string productName = ConfigAppDomain.GetValue("ApplicationData_ProductD5", ApplicationData_ProductD5);
+            string productName = ConfigAppDomain.GetValue("ApplicationData_ProductD5", Resources.ApplicationData_ProductD5);
             return Path.Combine(sApplicationDataFolder, productName);
         }
 
@@ -112,10 +108,8 @@ namespace GalviRa.Utilities.AppDomainUtils
         {
             FileName = StringUtils.PrepareFileName(FileName);
             string sApplicationDataFolder = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string ApplicationData_ProductD5 = Resources.ApplicationData_ProductD5;
-            string ApplicationData_SubProductD5 = Resources.ApplicationData_SubProductD5;
-            string productName = ConfigAppDomain.GetValue("ApplicationData_ProductD5", ApplicationData_ProductD5);
-            string subProductName = ConfigAppDomain.GetValue("ApplicationData_SubProductD5", ApplicationData_SubProductD5);
+            string productName = ConfigAppDomain.GetValue("ApplicationData_ProductD5", Resources.ApplicationData_ProductD5);
+            string subProductName = ConfigAppDomain.GetValue("ApplicationData_SubProductD5", Resources.ApplicationData_SubProductD5);
             subProductName = ConfigAppDomain.GetValue("ApplicationData_SubProductD5_HACK", subProductName);
             string filePath = Path.Combine(productName, subProductName);
             // FileName may carry its own sub-folders. Combining and then splitting again moves
@@ -288,9 +282,7 @@ namespace GalviRa.Utilities.AppDomainUtils
         /// </summary>
         public static string GetToolNameFolderName()
         {
-            string ApplicationData_ProductD5 = Resources.ApplicationData_ProductD5;
-            string productName = ConfigAppDomain.GetValue("ApplicationData_ProductD5", ApplicationData_ProductD5);
-            return productName;
+            return ConfigAppDomain.GetValue("ApplicationData_ProductD5", Resources.ApplicationData_ProductD5);
         }
         ///<summary>
         ///Get's a SubFolderName in Folder, the sub folder is created if it doesn't exist
@@ -321,8 +313,7 @@ namespace GalviRa.Utilities.AppDomainUtils
         public static string GetFileNameInToolsFolder(string FileName, FileExistsAction fileExistsAction)
         {
             string sApplicationDataFolder = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string ApplicationData_ProductD5 = Resources.ApplicationData_ProductD5;
-            string productName = ConfigAppDomain.GetValue("ApplicationData_ProductD5", ApplicationData_ProductD5);
+            string productName = ConfigAppDomain.GetValue("ApplicationData_ProductD5", Resources.ApplicationData_ProductD5);
             string newFolder = Path.Combine(sApplicationDataFolder, productName);
 
             if (!Directory.Exists(newFolder))
