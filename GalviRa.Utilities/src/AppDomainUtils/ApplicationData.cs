@@ -506,9 +506,9 @@ namespace GalviRa.Utilities.AppDomainUtils
         /// </summary>
         public static bool CheckWritePermissionsInApplicationDataFolder()
         {
-            string xPath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            string appData = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string pathNew = Path.Combine(Resources.ApplicationData_ProductD5, Resources.ApplicationData_SubProductD5);
-            string sApplicationDataFolder = Path.Combine(xPath, pathNew);
+            string sApplicationDataFolder = Path.Combine(appData, pathNew);
             var fileName = sApplicationDataFolder + "\\test_Permissions.txt";
 
             if (Directory.Exists(sApplicationDataFolder))
@@ -527,7 +527,7 @@ namespace GalviRa.Utilities.AppDomainUtils
             }
             else
             {
-                fileName = xPath + "\\test_Permissions.txt";
+                fileName = appData + "\\test_Permissions.txt";
                 try
                 {
                     using (FileStream filestream = new FileStream(fileName, FileMode.Create))
