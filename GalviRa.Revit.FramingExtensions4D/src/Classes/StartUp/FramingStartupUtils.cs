@@ -169,8 +169,7 @@ namespace GalviRa.Revit.FramingExtensions4D.Classes.StartUp
         public static FailureHandlingOptions InitAndStartTransaction(UIDocument uiDoc, ref TransactionGroup transGroup,
             ref Transaction tr, string transactionName, string action, string toolDisplayName)
         {
-            var s1 = new CustomLoadFamilyDefaultPath(uiDoc.Application.Application);
-            s1.Remove();
+            new CustomLoadFamilyDefaultPath(uiDoc.Application.Application).Remove();
 
             transGroup = new TransactionGroup(uiDoc.Document);
             transGroup.Start(toolDisplayName);
