@@ -38,35 +38,25 @@ namespace GalviRa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Vi
                 showReason = formShowReason
             };
 
-            // The block reads the nogging block held inside the shared settings rather than a
-            // separate copy.
-            var block = settings.NoggingSettings.Block;
-            var extendEndsEnabled1 = extendEndsEnabled;
-            var stud = StudType.HorType;
-            var configurationType1 = frame.GetConfigurationType();
-            var showUntchAnotherVmHostWarning1 = showUntchAnotherVmHostWarning;
-            var typesFilter1 = typesFilter;
-            var dovDocument = doc;
-            var typeOfNogging = TypeOfNogging.Additional;
-            var addButtonSettingsVm = vmHost;
-
             // The block is built outside any collection, so parentCollectionVm, c1, c2 and
             // fakeBlockGroupSettings stay null, and the horizontal host model goes in as
             // addButtonSettingsVm.
             return new NoggingBlockVm(
                 c1: null,
                 c2: null,
-                block: block,
-                extendEndsEnabled: extendEndsEnabled1,
-                stud: stud,
-                configurationType: configurationType1,
-                showUntchAnotherVmHostWarning: showUntchAnotherVmHostWarning1,
-                typesFilter: typesFilter1,
-                dovDocument: dovDocument,
-                typeOfNogging: typeOfNogging,
+                // The block reads the nogging block held inside the shared settings rather than a
+                // separate copy.
+                block: settings.NoggingSettings.Block,
+                extendEndsEnabled: extendEndsEnabled,
+                stud: StudType.HorType,
+                configurationType: frame.GetConfigurationType(),
+                showUntchAnotherVmHostWarning: showUntchAnotherVmHostWarning,
+                typesFilter: typesFilter,
+                dovDocument: doc,
+                typeOfNogging: TypeOfNogging.Additional,
                 eventAggregator: eventAggregator,
                 parentCollectionVm: null,
-                addButtonSettingsVm: addButtonSettingsVm,
+                addButtonSettingsVm: vmHost,
                 fakeBlockGroupSettings: null);
         }
     }
