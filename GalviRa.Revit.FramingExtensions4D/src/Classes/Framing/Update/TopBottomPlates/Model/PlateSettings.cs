@@ -17,10 +17,6 @@ public class PlateSettings
     /// </summary>
     public CommonTypeInfoBase GetFirstCommonTypeInfoBase()
     {
-        var block = this.Block;
-        var blockDefinition = block?.Definition;
-        var items = blockDefinition?.Items;
-        var foundItem = items?.FirstOrDefault();
-        return foundItem?.TypeDefinition?.ToCommonTypeInfoBase();
+        return Block?.Definition?.Items?.FirstOrDefault()?.TypeDefinition?.ToCommonTypeInfoBase();
     }
 }
