@@ -52,7 +52,7 @@ namespace GalviRa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Vi
                 configurationType: frame.GetConfigurationType(),
                 showUntchAnotherVmHostWarning: showUntchAnotherVmHostWarning,
                 typesFilter: typesFilter,
-                dovDocument: doc,
+                document: doc,
                 typeOfNogging: TypeOfNogging.Additional,
                 eventAggregator: eventAggregator,
                 parentCollectionVm: null,

@@ -16,7 +16,7 @@ namespace GalviRa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Vi
     {
         public NoggingBlockVm(object c1, object c2, CustomConnectionBase block, bool extendEndsEnabled,
             StudType stud, ConfigurationType configurationType, bool showUntchAnotherVmHostWarning,
-            TypesFilter typesFilter, Document dovDocument, TypeOfNogging typeOfNogging,
+            TypesFilter typesFilter, Document document, TypeOfNogging typeOfNogging,
             IEventAggregator eventAggregator, object parentCollectionVm,
             HorAdditionalElementVM addButtonSettingsVm, object fakeBlockGroupSettings)
         {
@@ -28,7 +28,7 @@ namespace GalviRa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Vi
             ConfigurationType = configurationType;
             ShowUntchAnotherVmHostWarning = showUntchAnotherVmHostWarning;
             TypesFilter = typesFilter;
-            Document = dovDocument;
+            Document = document;
             TypeOfNogging = typeOfNogging;
             EventAggregator = eventAggregator;
             ParentCollectionVm = parentCollectionVm;
