@@ -731,15 +731,15 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
                             // RefreshTabImages get null and are skipped. A name with several
                             // public overloads throws AmbiguousMatchException, which is caught
                             // below.
-                            var S = subItem.GetType().GetMethod("RefreshTabImages");
-                            if (S != null)
+                            var method = subItem.GetType().GetMethod("RefreshTabImages");
+                            if (method != null)
                             {
                            
                                 if (SAS.GetType() == typeof(PartConfigurationVM) ||
                                     SAS.GetType() == typeof(SheathingConfigurationVM)
                                     )
                                 {
-                                    S.Invoke(subItem, new[] { SAS });
+                                    method.Invoke(subItem, new[] { SAS });
                                 }
 
                             }
