@@ -21,19 +21,19 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.PartConfi
 
         /// <summary>
         /// T must be SheathingConfigurationVM or PartConfigurationVM. For any other type
-        /// sheathingConfig stays null and the name lookup below throws.
+        /// configuration stays null and the name lookup below throws.
         /// </summary>
         public ModifySingePartOrSheathingConfigurationVmRepository(PartOrSheathingConfiguration psc) : base(false)
         {
-            T sheathingConfig = null;
+            T configuration = null;
             if (typeof( T ) == typeof( SheathingConfigurationVM ))
             {
-                sheathingConfig = (T)psc.SheathingConfiguration;
+                configuration = (T)psc.SheathingConfiguration;
                 _pathToConfigs = GLOBAL_PARAMETERS.GetSplitSheathingPartsConfigPath();
             }
             if (typeof( T ) == typeof( PartConfigurationVM ))
             {
-                sheathingConfig = (T)psc.PanelingConfiguration;
+                configuration = (T)psc.PanelingConfiguration;
                 _pathToConfigs = GLOBAL_PARAMETERS.GetSplitPartsConfigPath();
             }
 
@@ -41,7 +41,7 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.PartConfi
             // preselected.
             DefaultConfigInfo = new DefaultConfigurationNameProvider(_pathToConfigs)
             {
-                ConfigurationName = sheathingConfig.ConfigurationName
+                ConfigurationName = configuration.ConfigurationName
             };
 
 
@@ -49,14 +49,14 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.PartConfi
             // file on disk.
             _configurations = new List<DeserializedObjectFromFile<T>>()
             {
-                new DeserializedObjectFromFile<T>(sheathingConfig, string.Empty)
+                new DeserializedObjectFromFile<T>(configuration, string.Empty)
             };
 
 
 
             // Fills in the lookup data the configuration needs, the same way as after it is read
             // from disk.
-            OnDeserializedFillNeededData(sheathingConfig);
+            OnDeserializedFillNeededData(configuration);
         } 
 
         /// <summary>
