@@ -153,18 +153,18 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
             {
                 if (param != null)
                 {
-                    UiGroupCaption ucd = param as UiGroupCaption;
-                    if (ucd != null)
+                    UiGroupCaption groupCaption = param as UiGroupCaption;
+                    if (groupCaption != null)
                     {
                         // A blank image key resets that image to the default rather than keeping
                         // the last hovered one.
-                        if (!string.IsNullOrWhiteSpace(ucd.DisplayImage))
-                            SetPrimaryImage(ucd.DisplayImage);
+                        if (!string.IsNullOrWhiteSpace(groupCaption.DisplayImage))
+                            SetPrimaryImage(groupCaption.DisplayImage);
                         else
                             SetPrimaryImage("");
 
-                        if (!string.IsNullOrWhiteSpace(ucd.DisplayImageSecondary))
-                            SetSecondaryImage(ucd.DisplayImageSecondary);
+                        if (!string.IsNullOrWhiteSpace(groupCaption.DisplayImageSecondary))
+                            SetSecondaryImage(groupCaption.DisplayImageSecondary);
                         else
                             SetSecondaryImage("");
                     }
