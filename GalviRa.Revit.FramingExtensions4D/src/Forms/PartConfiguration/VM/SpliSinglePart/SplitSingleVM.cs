@@ -35,8 +35,7 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SpliSingl
         [XmlIgnore]
         public ICommand CloseCommand => new RelayCommandWithRS(o =>
         {
-            Window ow = (Window)o;
-            ow.Close();
+            ((Window)o).Close();
         });
         public bool ShowSpliPartForm()
         {
