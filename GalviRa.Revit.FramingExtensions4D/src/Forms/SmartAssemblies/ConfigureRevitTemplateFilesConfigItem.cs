@@ -46,7 +46,7 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms.SmartAssemblies {
 
         private void BrowseForFile() {
             try {
-                var path = xxUtils.BrowseForFile(FullPath);
+                var path = FileDialogUtils.BrowseForFile(FullPath);
                 // A null result means nothing was picked, so FullPath stays unchanged. Without a
                 // validator any picked path is accepted.
                 if (path != null) {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace GalviRa.Revit.FramingExtensions4D.Forms.SmartAssemblies
 {
-    public static class xxUtils
+    public static class FileDialogUtils
     {
         /// <summary>
         /// Opens a file dialog at the folder and file of currentPath; null when the user cancels.
