@@ -26,7 +26,7 @@ public class ConfigurationGroupItem : DisplayModel {
 
     public override bool Equals(object obj) {
         var item = obj as ConfigurationGroupItem;
-        if ((object)item == null) {
+        if (item == null) {
             return false;
         }
 
