@@ -34,12 +34,10 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms
 
                     if (selected != null)
                     {
-                        var item = selected.Item;
-
                         // Each item type adds a two-letter suffix. For example, Rebar gives
                         // DimensionPrioritySideRB.png, and Unknown or an unlisted type gives
                         // DimensionPrioritySide.png.
-                        switch (item)
+                        switch (selected.Item)
                         {
                             case DimensionableItemType.Unknown:
                                 break;

@@ -231,8 +231,7 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms
                             // The method is looked up by name, so a tab provider takes part simply
                             // by declaring a public RefreshTabImages(SmartAssembliesSettingsVM).
                             // Tabs without one get null here and are skipped.
-                            var method = teb.GetType().GetMethod("RefreshTabImages");
-                            method?.Invoke(teb, new object[] { SAS });
+                            teb.GetType().GetMethod("RefreshTabImages")?.Invoke(teb, new object[] { SAS });
                         }
                         catch 
                         {

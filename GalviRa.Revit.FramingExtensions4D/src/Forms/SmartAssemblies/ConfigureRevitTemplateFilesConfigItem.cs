@@ -67,10 +67,7 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms.SmartAssemblies {
         public event PropertyChangedEventHandler PropertyChanged;
 
         protected void OnPropertyChanged(string name) {
-            // The local copy keeps an unsubscribe between check and call from causing a null
-            // invoke.
-            PropertyChangedEventHandler handler = PropertyChanged;
-            handler?.Invoke(this, new PropertyChangedEventArgs(name));
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
         }
 
         /// <summary>
