@@ -75,14 +75,14 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms
          
             // The tree is built last, so the first refresh already sees every subscription in
             // place.
-            TestInit();
+            InitTree();
         }
 
         /// <summary>
         /// Builds the tree nodes and their tabs. The order of the Add calls sets the order of nodes
         /// and tabs in the window.
         /// </summary>
-        void TestInit()
+        void InitTree()
         {
             #region MainSettings
 
@@ -144,10 +144,10 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms
             
             var SmartDimensions = new SmartDimensioningTabProvider();
 
-            TreeViewNodeProvider SmartDimensionsMasses = new TreeViewNodeProvider("Smart Dimensions", new ObservableCollectionEx<ITreeViewTabProvider>(),"SmartDimensions");
-            SmartDimensionsMasses.TabsProvider.Add(SmartDimensions);
+            TreeViewNodeProvider SmartDimensionsNV = new TreeViewNodeProvider("Smart Dimensions", new ObservableCollectionEx<ITreeViewTabProvider>(),"SmartDimensions");
+            SmartDimensionsNV.TabsProvider.Add(SmartDimensions);
 
-            SmartDimensionsMasses.ImageResourceName = "pack://application:,,,/GalviRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\SmartDimensions.png";
+            SmartDimensionsNV.ImageResourceName = "pack://application:,,,/GalviRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\SmartDimensions.png";
 
             #endregion
 
@@ -156,7 +156,7 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms
             TreeNodes.Add(MainElementGeometry);
             TreeNodes.Add(HostedNestedDetails);
             TreeNodes.Add(HostedNestedMasses);
-            TreeNodes.Add(SmartDimensionsMasses);
+            TreeNodes.Add(SmartDimensionsNV);
 
             #region Rebars
             
@@ -194,9 +194,9 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms
             #endregion
             #region NotePositioning
 
-            var NotePosNV = new NotePositioningTabProvider();
+            var NotePositioning = new NotePositioningTabProvider();
 
-            TreeViewNodeProvider NotePos = new TreeViewNodeProvider("Note Positioning", new ObservableCollectionEx<ITreeViewTabProvider>() { NotePosNV }, "DimPriority");
+            TreeViewNodeProvider NotePos = new TreeViewNodeProvider("Note Positioning", new ObservableCollectionEx<ITreeViewTabProvider>() { NotePositioning }, "DimPriority");
 
             NotePos.ImageResourceName = "pack://application:,,,/GalviRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\NotePositioning.png";
              TreeNodes.Add(NotePos);
@@ -223,7 +223,7 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms
 
                 foreach (var nodeProv in TreeNodes)
                 {
-                    foreach (var teb in nodeProv.TabsProvider)
+                    foreach (var tab in nodeProv.TabsProvider)
                     {
                         // A tab that throws is skipped, so the rest of the tabs still refresh.
                         try
@@ -231,7 +231,7 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms
                             // The method is looked up by name, so a tab provider takes part simply
                             // by declaring a public RefreshTabImages(SmartAssembliesSettingsVM).
                             // Tabs without one get null here and are skipped.
-                            teb.GetType().GetMethod("RefreshTabImages")?.Invoke(teb, new object[] { SAS });
+                            tab.GetType().GetMethod("RefreshTabImages")?.Invoke(tab, new object[] { SAS });
                         }
                         catch 
                         {
