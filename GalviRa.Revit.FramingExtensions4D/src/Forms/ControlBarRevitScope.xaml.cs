@@ -1205,9 +1205,9 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms
                                                 {
                                                     foreach (GalviRa.Revit.FramingExtensions4D.Forms.RP.RuleParameterExtended rp in ((provider as GalviRa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings.DoubleTabOpeningRuleParameterProviderBase).RuleParameters))
                                                     {
-                                                        if (rp.ValueObject is GalviRa.Revit.WPFStyles.ObservableCollections.ObservableCollectionEx<GalviRa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.IRuleParameterExtendedProvider> temp)
+                                                        if (rp.ValueObject is GalviRa.Revit.WPFStyles.ObservableCollections.ObservableCollectionEx<GalviRa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.IRuleParameterExtendedProvider> subProviders)
                                                         {
-                                                            foreach (GalviRa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.IRuleParameterExtendedProvider subProvider in temp)
+                                                            foreach (GalviRa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.IRuleParameterExtendedProvider subProvider in subProviders)
                                                             {
                                                                 if (subProvider != null)
                                                                 {
