@@ -46,7 +46,7 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms.SmartAssemblies {
 
         private void BrowseForFile() {
             try {
-                var path = xxUtils.BrowseForFile(FullPath);
+                var path = FileDialogUtils.BrowseForFile(FullPath);
                 // A null result means nothing was picked, so FullPath stays unchanged. Without a
                 // validator any picked path is accepted.
                 if (path != null) {
@@ -67,10 +67,7 @@ namespace GalviRa.Revit.FramingExtensions4D.Forms.SmartAssemblies {
         public event PropertyChangedEventHandler PropertyChanged;
 
         protected void OnPropertyChanged(string name) {
-            // The local copy keeps an unsubscribe between check and call from causing a null
-            // invoke.
-            PropertyChangedEventHandler handler = PropertyChanged;
-            handler?.Invoke(this, new PropertyChangedEventArgs(name));
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
         }
 
         /// <summary>
